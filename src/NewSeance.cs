@@ -497,7 +497,8 @@ namespace vision_csharp_prj
         }
         private void remove_all_pics()
         {
-            foreach (PictureBox pic_ctrl in flp_pics.Controls.OfType<PictureBox>())
+            // A copy is enumerated, since removing a control changes flp_pics.Controls.
+            foreach (PictureBox pic_ctrl in flp_pics.Controls.OfType<PictureBox>().ToList())
             {
                 flp_pics.Controls.Remove(pic_ctrl);
                 pic_ctrl.Dispose();
@@ -991,10 +992,10 @@ namespace vision_csharp_prj
 
             e.Graphics.FillRectangle(myLGB, paletteGradient.ClientRectangle);
 
-            // The painted strip is read back as pixels so the live image uses exactly the colours
-            // shown in the legend. Only column 0 is sampled.
+            // The strip is painted once more into a bitmap and read back as pixels so the live
+            // image uses exactly the colours shown in the legend. Only column 0 is sampled.
             var range_color_image = new Bitmap((int)paletteGradient.Width, (int)paletteGradient.Height);
-            paletteGradient.DrawToBitmap(range_color_image, (Rectangle)paletteGradient.ClientRectangle);
+            using (var g = Graphics.FromImage(range_color_image)) g.FillRectangle(myLGB, paletteGradient.ClientRectangle);
             
             update_range_colors(range_color_image);
         }
