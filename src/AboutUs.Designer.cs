@@ -59,7 +59,7 @@ namespace vision_csharp_prj
             // AboutUs
             // 
             this.AcceptButton = this.button_close;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(421, 232);
             this.Controls.Add(this.button_close);

@@ -138,7 +138,7 @@ namespace vision_csharp_prj
             // AddEditPatient
             // 
             this.AcceptButton = this.button_save;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(428, 302);
             this.Controls.Add(this.button_save);

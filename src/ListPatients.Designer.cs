@@ -69,7 +69,7 @@ namespace vision_csharp_prj
             this.dgv_patients.RowHeadersVisible = false;
             this.dgv_patients.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_patients.TabIndex = 0;
-            this.dgv_patients.SelectionChanged += new System.EventHandler(this.dgv_patients_SelectionChanged);
+            this.dgv_patients.CurrentCellChanged += new System.EventHandler(this.dgv_patients_CurrentCellChanged);
             // 
             // id_patient
             // 
@@ -158,7 +158,7 @@ namespace vision_csharp_prj
             this.dgv_seances.RowHeadersVisible = false;
             this.dgv_seances.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgv_seances.TabIndex = 0;
-            this.dgv_seances.SelectionChanged += new System.EventHandler(this.dgv_seances_SelectionChanged);
+            this.dgv_seances.CurrentCellChanged += new System.EventHandler(this.dgv_seances_CurrentCellChanged);
             // 
             // id_seance
             // 
@@ -202,7 +202,7 @@ namespace vision_csharp_prj
             // 
             // ListPatients
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 20F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Controls.Add(this.gb_pics);

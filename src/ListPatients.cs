@@ -35,6 +35,8 @@ namespace vision_csharp_prj
                     dgv_patients.Rows.Add(Convert.ToUInt64(patient["pk"]), patient["surname"].ToString(), patient["name"].ToString(),
                         patient["lastname"].ToString(), patient["bday"].ToString(), patient["address"].ToString(), patient["phone"].ToString());
                 }
+                // The current row changed while it had no values yet, so its seances load now.
+                dgv_patients_CurrentCellChanged(dgv_patients, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -43,19 +45,31 @@ namespace vision_csharp_prj
             }
         }
 
-        private void dgv_patients_SelectionChanged(object sender, EventArgs e)
+        /// <summary>
+        /// The id in the grid's current row; null while there is none, or while a row is being
+        /// added and has no values yet.
+        /// </summary>
+        private static ulong? get_current_id(DataGridView grid, string column)
+        {
+            var value = grid.CurrentRow?.Cells[column].Value;
+            return value == null ? (ulong?)null : Convert.ToUInt64(value);
+        }
+
+        private void dgv_patients_CurrentCellChanged(object sender, EventArgs e)
         {
             dgv_seances.Rows.Clear();
-            if (dgv_patients.CurrentRow == null)
+            var id_patient = get_current_id(dgv_patients, "id_patient");
+            if (id_patient == null)
                 return;
 
             try
             {
-                var response_json = JObject.Parse(Client.get_seances_by_patient(Convert.ToUInt64(dgv_patients.CurrentRow.Cells["id_patient"].Value)).Content);
+                var response_json = JObject.Parse(Client.get_seances_by_patient(id_patient.Value).Content);
                 foreach (var seance in response_json["seances"])
                 {
                     dgv_seances.Rows.Add(Convert.ToUInt64(seance["pk"]), seance["date"].ToString(), seance["desc"].ToString());
                 }
+                dgv_seances_CurrentCellChanged(dgv_seances, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -64,20 +78,20 @@ namespace vision_csharp_prj
             }
         }
 
-        private void dgv_seances_SelectionChanged(object sender, EventArgs e)
+        private void dgv_seances_CurrentCellChanged(object sender, EventArgs e)
         {
             foreach (var pic_ctrl in flp_pics.Controls.OfType<PictureBox>().ToList())
             {
                 flp_pics.Controls.Remove(pic_ctrl);
                 pic_ctrl.Dispose();
             }
-            if (dgv_seances.CurrentRow == null)
+            var id_seance = get_current_id(dgv_seances, "id_seance");
+            if (id_seance == null)
                 return;
 
             try
             {
-                var id_seance = Convert.ToUInt64(dgv_seances.CurrentRow.Cells["id_seance"].Value);
-                var response_json = JObject.Parse(Client.get_pics_name_by_seance(id_seance).Content);
+                var response_json = JObject.Parse(Client.get_pics_name_by_seance(id_seance.Value).Content);
                 foreach (var pic_name in response_json["pics"])
                 {
                     // NewSeance saves a seance's pictures here; one that is not on this machine is
@@ -104,10 +118,11 @@ namespace vision_csharp_prj
 
         private void button_edit_patient_Click(object sender, EventArgs e)
         {
-            if (dgv_patients.CurrentRow == null)
+            var id_patient = get_current_id(dgv_patients, "id_patient");
+            if (id_patient == null)
                 return;
 
-            new AddEditPatient(Convert.ToUInt64(dgv_patients.CurrentRow.Cells["id_patient"].Value)) { Owner = this }.ShowDialog();
+            new AddEditPatient(id_patient.Value) { Owner = this }.ShowDialog();
             load_patients();
         }
     }

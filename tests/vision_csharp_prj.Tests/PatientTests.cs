@@ -82,7 +82,6 @@ namespace vision_csharp_prj.Tests
 
             var seances = get<DataGridView>(list, "dgv_seances");
             Assert.Equal(new[] { "первичный осмотр" }, seances.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["desc"].Value));
-            seances.CurrentCell = seances.Rows[0].Cells["date"];
             Assert.Equal(new[] { "pic1.png" }, get<FlowLayoutPanel>(list, "flp_pics").Controls.Cast<Control>().Select(c => c.Name));
 
             string loaded_phone = null;
