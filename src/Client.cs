@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RestSharp;
+using System.Globalization;
 using System.Net;
 using System.Windows.Forms;
 using System.Reflection;
@@ -10,7 +11,7 @@ namespace vision_csharp_prj
 {
     public class Client
     {
-        private static RestSharp.RestClient client = new RestClient("http://" + vision_csharp_prj.Properties.Resources.server_address);
+        private static RestSharp.RestClient client = new RestClient("https://" + vision_csharp_prj.Properties.Resources.server_address);
 
         public static void do_local_server()
         {
@@ -34,8 +35,8 @@ namespace vision_csharp_prj
         {
             try
             {
-                var myClient = new WebClient();
-                myClient.DownloadString("http://www.google.com/");
+                using (var myClient = new WebClient())
+                    myClient.DownloadString("http://www.google.com/");
                 return true;
             }
             catch (Exception e)
@@ -109,9 +110,9 @@ namespace vision_csharp_prj
             RestRequest request = new RestRequest("api/edit_temperature_values_for_device/", Method.POST);
             request.AddParameter("login", Organization.get_login());
             request.AddParameter("password", Organization.get_password());
-            request.AddParameter("_t_correct", _t_correct);
-            request.AddParameter("_t_min", _t_min);
-            request.AddParameter("_t_max", _t_max);
+            request.AddParameter("_t_correct", _t_correct.ToString(CultureInfo.InvariantCulture));
+            request.AddParameter("_t_min", _t_min.ToString(CultureInfo.InvariantCulture));
+            request.AddParameter("_t_max", _t_max.ToString(CultureInfo.InvariantCulture));
             return client.Execute(request);
         }
 
@@ -167,7 +168,7 @@ namespace vision_csharp_prj
 
             for (int i = 0; i < set_pics.Count; i++) {
                 request.AddFile(string.Format("pic{0}.png", i),
-                    imageToByteArray(set_pics[i]), "image/png");
+                    imageToByteArray(set_pics[i]), string.Format("pic{0}.png", i), "image/png");
             }
             return client.Execute(request);
         }

@@ -239,7 +239,7 @@ namespace vision_csharp_prj
         {
             var response = Client.get_temperature_values_for_device();
 
-            var response_json = JObject.Parse(response.Content);
+            var response_json = parse_response(response);
             // A false result keeps the values loaded from local settings.
             if (!Convert.ToBoolean(response_json["result"]))
             {
@@ -472,7 +472,7 @@ namespace vision_csharp_prj
 
             Cursor.Current = Cursors.Default;
 
-            var response_json = JObject.Parse(response.Content);
+            var response_json = parse_response(response);
 
             if (Convert.ToBoolean(response_json["result"]))
             {
@@ -501,6 +501,7 @@ namespace vision_csharp_prj
             foreach (PictureBox pic_ctrl in flp_pics.Controls.OfType<PictureBox>().ToList())
             {
                 flp_pics.Controls.Remove(pic_ctrl);
+                pic_ctrl.BackgroundImage.Dispose();
                 pic_ctrl.Dispose();
             }
         }
@@ -548,7 +549,7 @@ namespace vision_csharp_prj
         {
             var response = Client.edit_temperature_values_for_device(_t_correct, _t_min, _t_max);
 
-            var response_json = JObject.Parse(response.Content);
+            var response_json = parse_response(response);
             if (!Convert.ToBoolean(response_json["result"]))
             {
                 showMessageConsole("Send device settings: Error");
@@ -575,6 +576,23 @@ namespace vision_csharp_prj
             }
 
             Settings.Default.temp_points = JsonConvert.SerializeObject(list_temp_points);
+        }
+
+        /// <summary>
+        /// An unreachable server, or a body that is not a JSON object, reads as an answer without
+        /// "result", so the caller takes its failure path.
+        /// </summary>
+        private JObject parse_response(IRestResponse response)
+        {
+            try
+            {
+                return JObject.Parse(response.Content);
+            }
+            catch (Exception ex)
+            {
+                showMessageConsole($"Error: server answer: {ex.Message}");
+                return new JObject();
+            }
         }
 
         private bool check_access_teplovisor_by_server()
@@ -730,7 +748,7 @@ namespace vision_csharp_prj
                 cadr.Invoke((MethodInvoker)delegate { cadr.SizeMode = PictureBoxSizeMode.Zoom; });
             } else
             {
-                set_cadr_splash(_mode_cadr.welcome);
+                cadr.Invoke((MethodInvoker)delegate { set_cadr_splash(_mode_cadr.welcome); });
             }
         }
 
@@ -752,7 +770,7 @@ namespace vision_csharp_prj
             // between.
             var response = Client.signal_start_teplovisor(list_patients[_last_select_index_patients].id);
 
-            var response_json = JObject.Parse(response.Content);
+            var response_json = parse_response(response);
             if (!Convert.ToBoolean(response_json["result"]))
             {
                 stop_device();
@@ -905,12 +923,12 @@ namespace vision_csharp_prj
         private Point convertCoordinateCadrToTeplo(int x, int y)
         {
             // Inverse of convertCoordinateTeploToCadr, truncated toward zero, so cadr x 266 maps
-            // back to column 192. Inputs below cadr.Width and cadr.Height give cells inside the
-            // frame.
+            // back to column 192. Inputs beyond the control's edges, from a captured mouse or a
+            // point kept from a larger window, take the nearest cell on the frame's edge.
             return new Point
             {
-                X = (int)((float)x / cadr.Width * _t_width),
-                Y = (int)((float)y / cadr.Height * _t_height)
+                X = Math.Min(Math.Max((int)((float)x / cadr.Width * _t_width), 0), _t_width - 1),
+                Y = Math.Min(Math.Max((int)((float)y / cadr.Height * _t_height), 0), _t_height - 1)
             };
         }
 
@@ -949,10 +967,11 @@ namespace vision_csharp_prj
         {
             _msg_cadr = sometext;
             _is_draw_msg_cadr = true;
-            cadr.Invalidate();
+            cadr.Invoke((MethodInvoker)delegate { cadr.Invalidate(); });
 
-            // Called from the init thread, so the WinForms timer is started on the UI thread
-            // through Invoke. The message then stays for the 8.5-second timer interval.
+            // Called from the init thread, so the redraw above and the WinForms timer are started
+            // on the UI thread through Invoke. The message then stays for the 8.5-second timer
+            // interval.
             this.Invoke((MethodInvoker)delegate { 
                 timer_draw_msg_cadr.Start(); 
             });
@@ -998,6 +1017,8 @@ namespace vision_csharp_prj
             using (var g = Graphics.FromImage(range_color_image)) g.FillRectangle(myLGB, paletteGradient.ClientRectangle);
             
             update_range_colors(range_color_image);
+            range_color_image.Dispose();
+            myLGB.Dispose();
         }
 
         private void update_range_colors(Bitmap range_color_image)
@@ -1093,11 +1114,14 @@ namespace vision_csharp_prj
                 var pp_x = x_in_cadr - _radius_temp_point / 2;
                 var pp_y = y_in_cadr - _radius_temp_point / 2;
 
-                e.Graphics.DrawEllipse(
-                    new Pen(tmp_color, 5), 
-                    pp_x, pp_y, 
-                    _radius_temp_point, _radius_temp_point
-                );
+                using (var pen_tpoint = new Pen(tmp_color, 5))
+                {
+                    e.Graphics.DrawEllipse(
+                        pen_tpoint, 
+                        pp_x, pp_y, 
+                        _radius_temp_point, _radius_temp_point
+                    );
+                }
 
                 e.Graphics.DrawString(
                     number_point.ToString(), 
@@ -1174,7 +1198,7 @@ namespace vision_csharp_prj
         {
             // The device is closed only if it was opened. Settings are saved in every case, which
             // also sends the limits to the server.
-            if (is_t_enabled())
+            if (_te_b_open == 0)
             {
                 stop_device();
                 _te.TE_B_Close();
@@ -1197,20 +1221,26 @@ namespace vision_csharp_prj
 
         private void draw_area_max_temp(PaintEventArgs e)
         {
-            e.Graphics.DrawEllipse(
-                    new Pen(_color_max_temp_tpoint, 5),
-                    _pos_max_temp_point.X - _radius_max_min_temp_point / 2,
-                    _pos_max_temp_point.Y - _radius_max_min_temp_point / 2,
-                    _radius_max_min_temp_point, _radius_max_min_temp_point);
+            using (var pen_area = new Pen(_color_max_temp_tpoint, 5))
+            {
+                e.Graphics.DrawEllipse(
+                        pen_area,
+                        _pos_max_temp_point.X - _radius_max_min_temp_point / 2,
+                        _pos_max_temp_point.Y - _radius_max_min_temp_point / 2,
+                        _radius_max_min_temp_point, _radius_max_min_temp_point);
+            }
         }
 
         private void draw_area_min_temp(PaintEventArgs e)
         {
-            e.Graphics.DrawEllipse(
-                    new Pen(_color_min_temp_tpoint, 5),
-                    _pos_min_temp_point.X - _radius_max_min_temp_point / 2,
-                    _pos_min_temp_point.Y - _radius_max_min_temp_point / 2,
-                    _radius_max_min_temp_point, _radius_max_min_temp_point);
+            using (var pen_area = new Pen(_color_min_temp_tpoint, 5))
+            {
+                e.Graphics.DrawEllipse(
+                        pen_area,
+                        _pos_min_temp_point.X - _radius_max_min_temp_point / 2,
+                        _pos_min_temp_point.Y - _radius_max_min_temp_point / 2,
+                        _radius_max_min_temp_point, _radius_max_min_temp_point);
+            }
         }
 
         private void draw_center_cross(PaintEventArgs e)

@@ -123,7 +123,7 @@ def edit_temperature_values_for_device(org, form, files):
     if not org["is_access_edit_temp_border"]:
         return {"result": False}
     try:
-        values = [float(form[k].replace(",", ".")) for k in ("_t_correct", "_t_min", "_t_max")]
+        values = [float(form[k]) for k in ("_t_correct", "_t_min", "_t_max")]
     except (KeyError, ValueError):
         return {"result": False}
     DEVICE[org["login"]] = dict(zip(("t_correct", "t_lower_limit", "t_upper_limit"), values))

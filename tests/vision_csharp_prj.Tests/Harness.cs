@@ -15,9 +15,10 @@ namespace vision_csharp_prj.Tests
 {
     /// <summary>
     /// Set up once for all tests, which form one collection: starts the server stand-in
-    /// (stubs/server.py) unless one answers already, points the internet check at it through
-    /// http_proxy, puts stubs/ on PATH for the host stand-ins and runs the tests in a fresh
-    /// folder, where local_storage is made. The server it started is stopped at the end.
+    /// (stubs/server.py) unless one answers already, points the client at it as the argument
+    /// "local" does and the internet check at it through http_proxy, puts stubs/ on PATH for
+    /// the host stand-ins and runs the tests in a fresh folder, where local_storage is made. The
+    /// server it started is stopped at the end.
     /// </summary>
     public class Stand : IDisposable
     {
@@ -32,6 +33,7 @@ namespace vision_csharp_prj.Tests
             Environment.SetEnvironmentVariable("PATH", stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:8000");
             Environment.SetEnvironmentVariable("no_proxy", "localhost,127.0.0.1");
+            Client.do_local_server();
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vision_tests_" + Guid.NewGuid())).FullName;
 
             if (!server_answers())

@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 using Newtonsoft.Json.Linq;
+using RestSharp;
 using vision_csharp_prj.Properties;
 using Xunit;
 using static vision_csharp_prj.Tests.Harness;
@@ -58,6 +61,25 @@ namespace vision_csharp_prj.Tests
                 .Select(r => $"{r.Cells["NumberPoint"].Value}:{r.Cells["X"].Value},{r.Cells["Y"].Value}");
         }
 
+        /// <summary>
+        /// Runs action on a thread of its own, as initDevice_Click runs the device start, pumping
+        /// the UI thread meanwhile; what it throws is rethrown here.
+        /// </summary>
+        static void on_init_thread(Action action)
+        {
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e; }
+            });
+            thread.Start();
+            while (thread.IsAlive)
+                pump(50);
+            if (error != null)
+                throw error;
+        }
+
         [Fact]
         public void device_frame_fills_cadr_and_readouts_match_frame_extremes()
         {
@@ -90,6 +112,51 @@ namespace vision_csharp_prj.Tests
 
             call(form, "tablePoints_CellClick", null, new DataGridViewCellEventArgs(4, 0));
             Assert.Equal(new[] { "1:200,150", "2:300,40" }, points(form));
+            form.Close();
+        }
+
+        [Fact]
+        public void cursor_and_points_beyond_cadr_edges_read_the_nearest_edge_cell()
+        {
+            var form = open_with_patient();
+            get<DataGridView>(form, "tablePoints").Rows.Clear();
+            start_device(form);
+            var cadr = get<PictureBox>(form, "cadr");
+            // A point kept from a larger window, then a tick.
+            add_point(form, cadr.Width + 100, 10);
+            call(form, "get_temp_img");
+            var frame = get<float[]>(form, "_temp_map");
+            var edge = (Point)call(form, "convertCoordinateCadrToTeplo", cadr.Width - 1, 10);
+            Assert.Equal(frame[edge.Y * 384 + edge.X], get<DataGridView>(form, "tablePoints").Rows[0].Cells["T"].Value);
+
+            // The mouse, captured with a button held, dragged past the top left corner.
+            call(form, "cadr_MouseMove", cadr, new MouseEventArgs(MouseButtons.Left, 0, -30, -40, 0));
+            Assert.Equal(frame[0], get<float>(form, "_temp_cadr_cursor"));
+            form.Close();
+        }
+
+        [Fact]
+        public void device_init_thread_touches_controls_only_through_invoke_when_flash_read_fails()
+        {
+            var form = open_with_patient();
+            var cadr = get<PictureBox>(form, "cadr");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                on_init_thread(() =>
+                {
+                    call(form, "init_teplovisor_obj");
+                    set(form, "_te_b_read_flash_data", 1);
+                    call(form, "init_t_after");
+                });
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+            Assert.False(get<Timer>(form, "timer_update_cadr").Enabled);
+            Assert.True(get<Button>(form, "initDevice").Enabled);
+            Assert.Equal(PictureBoxSizeMode.CenterImage, cadr.SizeMode);
             form.Close();
         }
 
@@ -161,13 +228,55 @@ namespace vision_csharp_prj.Tests
             start_device(form);
             var messages = with_dialogs(() => click(form, "calibrationDevice_Click"));
             Assert.Equal("Калибровка устройства прошла успешно!", messages.Last());
-            form.Close();
+            Client.edit_temperature_values_for_device(0f, 20f, 40f);
+            // On a machine whose decimal separator is a comma.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
+            try
+            {
+                form.Close();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(0.5, (double)JObject.Parse(Client.get_temperature_values_for_device().Content)["t_correct"]);
 
             form = open_with_patient();
             Assert.Equal(0.5m, get<NumericUpDown>(form, "controlCorrectTemp").Value);
             Assert.Equal(25m, get<NumericUpDown>(form, "controlMinTemp").Value);
             Assert.Equal(38m, get<NumericUpDown>(form, "controlMaxTemp").Value);
             form.Close();
+        }
+
+        [Fact]
+        public void settings_are_kept_and_form_opens_while_server_is_unreachable()
+        {
+            var form = open_with_patient();
+            get<ComboBox>(form, "select_palette").SelectedIndex = 6;
+            get<NumericUpDown>(form, "controlCorrectTemp").Value = 1.5m;
+            var client = typeof(Client).GetField("client", BindingFlags.Static | BindingFlags.NonPublic);
+            var stand = client.GetValue(null);
+            // A port on this machine where nothing listens.
+            client.SetValue(null, new RestClient("http://127.0.0.1:9"));
+            try
+            {
+                form.Close();
+                Settings.Default.Reload();
+                Assert.Equal(6, Settings.Default.palette_index);
+
+                form = new NewSeance();
+                form.Show();
+                pump();
+                // The limits come from the settings saved on close.
+                Assert.Equal(1.5f, get<float>(form, "_t_correct"));
+                Assert.Empty(get<ComboBox>(form, "comboBox_listPatients").Items);
+                form.Close();
+            }
+            finally
+            {
+                client.SetValue(null, stand);
+            }
         }
     }
 }
