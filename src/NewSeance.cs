@@ -967,12 +967,11 @@ namespace vision_csharp_prj
         {
             _msg_cadr = sometext;
             _is_draw_msg_cadr = true;
-            cadr.Invoke((MethodInvoker)delegate { cadr.Invalidate(); });
 
-            // Called from the init thread, so the redraw above and the WinForms timer are started
-            // on the UI thread through Invoke. The message then stays for the 8.5-second timer
-            // interval.
+            // Called from the init thread, so the redraw and the WinForms timer are started on the
+            // UI thread through Invoke. The message then stays for the 8.5-second timer interval.
             this.Invoke((MethodInvoker)delegate { 
+                cadr.Invalidate();
                 timer_draw_msg_cadr.Start(); 
             });
         }
