@@ -4,18 +4,17 @@ using System.Linq;
 using RestSharp;
 using System.Globalization;
 using System.Net;
-using System.Windows.Forms;
 using System.Reflection;
 
 namespace vision_csharp_prj
 {
     public class Client
     {
-        private static RestSharp.RestClient client = new RestClient("https://" + vision_csharp_prj.Properties.Resources.server_address);
+        private static RestClient client = new RestClient("https://" + Properties.Resources.server_address);
 
         public static void do_local_server()
         {
-            client = new RestSharp.RestClient("http://127.0.0.1:8000");
+            client = new RestClient("http://127.0.0.1:8000");
             Console.WriteLine("You use local server");
         }
 
@@ -23,8 +22,7 @@ namespace vision_csharp_prj
 
         private static string get_version ()
         {
-            string version_mini = string.Join(".", Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.').Take(3));
-            return version_mini;
+            return string.Join(".", Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.').Take(3));
         }
 
         public static string version = get_version();
@@ -158,7 +156,7 @@ namespace vision_csharp_prj
 
 //==================================================================================
 
-        public static IRestResponse add_seance (UInt64 id_patient, string desc, System.Collections.Generic.List<System.Drawing.Image> set_pics)
+        public static IRestResponse add_seance (UInt64 id_patient, string desc, List<System.Drawing.Image> set_pics)
         {
             RestRequest request = new RestRequest("api/add_seance/", Method.POST);
             request.AddParameter("login", Organization.get_login());
