@@ -281,7 +281,7 @@ namespace vision_csharp_prj
                 var patients = JArray.Parse(response_json["patients"].ToString());
                 foreach (var patient in patients)
                 {
-                    var patient_id_name = new PatientIdName(System.Convert.ToUInt64(patient["pk"].ToString()), patient["info_patient"].ToString());
+                    var patient_id_name = new PatientIdName(Convert.ToUInt64(patient["pk"].ToString()), patient["info_patient"].ToString());
 
                     // list_patients and the combo items are appended together, so a combo index
                     // addresses the same patient in both.
@@ -445,13 +445,11 @@ namespace vision_csharp_prj
 
         private List<Image> get_list_pics()
         {
-            var pics_to_upload = new List<Image>(); ;
+            var pics_to_upload = new List<Image>();
             foreach (var picture_box in flp_pics.Controls.OfType<PictureBox>())
             {
-                var pict_box = picture_box as PictureBox;
-
                 // Each snapshot bitmap is held as the PictureBox's background image.
-                pics_to_upload.Add(pict_box.BackgroundImage);
+                pics_to_upload.Add(picture_box.BackgroundImage);
             }
 
             return pics_to_upload;
@@ -520,12 +518,11 @@ namespace vision_csharp_prj
             int n = 0;
             foreach (var picture_box in flp_pics.Controls.OfType<PictureBox>())
             {
-                var pict_box = picture_box as PictureBox;
                 // Files are named pic0.png, pic1.png and so on in panel order, which matches the
                 // order get_list_pics used for the upload.
-                pict_box.BackgroundImage.Save(Resources.local_storage + "/" + id_seance.ToString() + "/" + $"pic{n}.png", ImageFormat.Png);
+                picture_box.BackgroundImage.Save(storage_path + "/" + $"pic{n}.png", ImageFormat.Png);
                 n++;
-            };
+            }
         }
 
         private void save_settings()
@@ -846,8 +843,7 @@ namespace vision_csharp_prj
         {
             // The scan seeds from cell 0 and compares from cell 1. Ties keep the first index
             // found.
-            float temp1 = _temp_map[0];
-            float min_temp = temp1;
+            float min_temp = _temp_map[0];
             float max_temp = min_temp;
             float center_temp = min_temp;
 
@@ -1012,7 +1008,7 @@ namespace vision_csharp_prj
 
             // The strip is painted once more into a bitmap and read back as pixels so the live
             // image uses exactly the colours shown in the legend. Only column 0 is sampled.
-            var range_color_image = new Bitmap((int)paletteGradient.Width, (int)paletteGradient.Height);
+            var range_color_image = new Bitmap(paletteGradient.Width, paletteGradient.Height);
             using (var g = Graphics.FromImage(range_color_image)) g.FillRectangle(myLGB, paletteGradient.ClientRectangle);
             
             update_range_colors(range_color_image);
@@ -1064,13 +1060,11 @@ namespace vision_csharp_prj
             if (temp_in_point >= _t_max)
                 return _range_colors[paletteGradient.Height - 1];
 
-#pragma warning disable IDE0019 // Используйте сопоставление шаблонов
             // Maps the reading linearly onto the colour table. With _t_min 30, _t_max 40 and a
             // 407-pixel strip, a reading of 35 gives floor(0.5 * 407) = 203. Readings at or beyond
             // either limit are handled above, so the ratio stays below 1 and the index stays under
             // Height while _range_colors has Height entries.
             var result = (int)Math.Floor((temp_in_point - _t_min) / (_t_max - _t_min) * paletteGradient.Height);
-#pragma warning restore IDE0019 // Используйте сопоставление шаблонов
 
             return _range_colors[result];
         }
@@ -1209,7 +1203,7 @@ namespace vision_csharp_prj
         {
             _last_select_index_patients = comboBox_listPatients.SelectedIndex;
             // Remembers the selection for the start signal sent once the device opens.
-            initDevice.Enabled = (Convert.ToBoolean(!(comboBox_listPatients.SelectedIndex == -1)));
+            initDevice.Enabled = comboBox_listPatients.SelectedIndex != -1;
         }
 
         private void draw_cadr_msg(PaintEventArgs e)
@@ -1293,8 +1287,7 @@ namespace vision_csharp_prj
             if (is_t_enabled())
             {
                 Point p = convertCoordinateCadrToTeplo(e.Location.X, e.Location.Y);
-                float cur_temp_by_p = get_temp_in_point_by_t(p);
-                _temp_cadr_cursor = cur_temp_by_p;
+                _temp_cadr_cursor = get_temp_in_point_by_t(p);
 
                 cadr.Invalidate();
             }
