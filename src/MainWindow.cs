@@ -95,7 +95,7 @@ namespace vision_csharp_prj
         /// <summary>
         /// Shows the organisation name only while signed in and clears it when hidden.
         /// </summary>
-        private void visible_login_n_limit_date(bool is_visible)
+        private void visible_label_login(bool is_visible)
         {
             if (is_visible == true)
             {
@@ -150,7 +150,7 @@ namespace vision_csharp_prj
                     }
                     visible_auth_controls(false);
                     visible_main_controls(true);
-                    visible_login_n_limit_date(true);
+                    visible_label_login(true);
                 }
                 else
                 {

@@ -126,7 +126,7 @@ namespace vision_csharp_prj
 
         private int _margin_labels_temp = 6;
 
-        private Thread _thread_splash;
+        private Thread _thread_init_device;
 
         private int _last_select_index_patients = -1;
 
@@ -146,7 +146,7 @@ namespace vision_csharp_prj
             Icon = new Icon(Resources.favicon, new Size(256, 256));
             Text = Resources.appName + " - Новый сеанс";
 
-            generate_palittes();
+            generate_palettes();
 
             set_cadr_splash(_mode_cadr.welcome);
             cadr.ContextMenuStrip = contextMenuForCadr;
@@ -338,7 +338,7 @@ namespace vision_csharp_prj
 
             return result;
         }
-        private void generate_palittes()
+        private void generate_palettes()
         {
             palettes = new List<Palette>();
 
@@ -638,9 +638,9 @@ namespace vision_csharp_prj
                 init_t_after();
             };
 
-            _thread_splash = new Thread(init_t_thread);
-            _thread_splash.IsBackground = true;
-            _thread_splash.Start();
+            _thread_init_device = new Thread(init_t_thread);
+            _thread_init_device.IsBackground = true;
+            _thread_init_device.Start();
         }
 
         private void init_teplovisor_obj()
@@ -847,21 +847,21 @@ namespace vision_csharp_prj
             float max_temp = min_temp;
             float center_temp = min_temp;
 
-            int _i_max_z = 0;
-            int _i_min_z = 0;
+            int i_max = 0;
+            int i_min = 0;
 
             for (int i = 1; i < (_t_width * _t_height); i++)
             {
                 if (min_temp > _temp_map[i])
                 {
                     min_temp = _temp_map[i];
-                    _i_min_z = i;
+                    i_min = i;
                 }
 
                 if (max_temp < _temp_map[i])
                 {
                     max_temp = _temp_map[i];
-                    _i_max_z = i;
+                    i_max = i;
                 }
 
                 // The centre cell in row-major order. For a 384 x 288 frame this is 144 * 384 +
@@ -878,12 +878,12 @@ namespace vision_csharp_prj
 
             if (visibleMaxTempPoint.Checked)
             {
-                update_pos_max_temp_point(_i_max_z);
+                update_pos_max_temp_point(i_max);
             }
 
             if (visibleMinTempPoint.Checked)
             {
-                update_pos_min_temp_point(_i_min_z);
+                update_pos_min_temp_point(i_min);
             }
         }
 
