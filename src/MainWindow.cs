@@ -80,7 +80,7 @@ namespace vision_csharp_prj
             this.login.Visible = is_visible;
             this.password.Visible = is_visible;
             this.button_auth_org.Visible = is_visible;
-            if (is_visible == true)
+            if (is_visible)
             {
                 this.login.Focus();
             }
@@ -97,7 +97,7 @@ namespace vision_csharp_prj
         /// </summary>
         private void visible_label_login(bool is_visible)
         {
-            if (is_visible == true)
+            if (is_visible)
             {
                 this.label_login.Text = Organization.get_name();
             }
@@ -113,14 +113,14 @@ namespace vision_csharp_prj
         /// </summary>
         private void login_textBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.Enter) == true)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.button_auth_org.PerformClick();
             }
         }
         private void password_textBox_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.Enter) == true)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.button_auth_org.PerformClick();
             }
